@@ -33,11 +33,11 @@ namespace talreDor
 
         public LockAdapter()
         {
-
+            m_LockInfo = new T_LOCK_INFO();
         }
         private void OnDispose()
         {
-
+            Release();
         }
 
         /// <summary>
